@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(Microsoft.Management.Deployment.WindowsPackageManagerContract), 393216)]
     public sealed partial class CatalogPackageMetadata : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Prefers the wrapped reference, and falls back to the IWinRTObject native object only
         /// while _inner is still null, so equality and hashing never need a live interface
@@ -24,7 +27,7 @@ namespace Microsoft.Management.Deployment
         /// below calls through this reference, so a native object lacking that interface fails here
         /// and not on a later property read.
         /// </summary>
-        internal CatalogPackageMetadata(global::WinRT.IObjectReference objRef) => _inner = objRef.As(typeof(global::Microsoft.Management.Deployment.ICatalogPackageMetadata).GUID);
+        internal CatalogPackageMetadata(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.ICatalogPackageMetadataMethods.IID);
 
         /// <summary>
         /// Equality is identity of the native interface pointer, not of property values. A null

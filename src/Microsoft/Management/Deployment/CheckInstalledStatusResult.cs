@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(Microsoft.Management.Deployment.WindowsPackageManagerContract), 327680)]
     public sealed partial class CheckInstalledStatusResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Falls back to the IWinRTObject native object while _inner is null, keeping equality and
         /// hashing usable in that state.
@@ -18,7 +21,7 @@ namespace Microsoft.Management.Deployment
         /// Narrows to ICheckInstalledStatusResult, so a native object without that interface fails
         /// at construction rather than when Status is read.
         /// </summary>
-        internal CheckInstalledStatusResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(typeof(global::Microsoft.Management.Deployment.ICheckInstalledStatusResult).GUID);
+        internal CheckInstalledStatusResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.ICheckInstalledStatusResultMethods.IID);
 
         /// <summary>
         /// Compares native pointers, with null treated as IntPtr.Zero. Two results are equal only

@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(Microsoft.Management.Deployment.WindowsPackageManagerContract), 65536)]
     public sealed partial class ConnectResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Uses _inner when set. Otherwise it uses the IWinRTObject native object so the pointer is
         /// still available.
@@ -18,7 +21,7 @@ namespace Microsoft.Management.Deployment
         /// Narrows to IConnectResult by IID. Status and PackageCatalog both depend on that
         /// reference.
         /// </summary>
-        internal ConnectResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(typeof(global::Microsoft.Management.Deployment.IConnectResult).GUID);
+        internal ConnectResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IConnectResultMethods.IID);
 
         /// <summary>
         /// Identity is the native pointer, with null mapped to IntPtr.Zero. Two results are equal

@@ -7,6 +7,11 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(Microsoft.Management.Deployment.WindowsPackageManagerContract), 65536)]
     public sealed partial class CreateCompositePackageCatalogOptions : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private static global::WinRT.FactoryObjectReference<global::WinRT.Interop.IActivationFactoryVftbl> ___objRef_global__Microsoft_Management_Deployment_CreateCompositePackageCatalogOptions;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_ICreateCompositePackageCatalogOptions2;
         private nint ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_ICreateCompositePackageCatalogOptions => _inner;
 
@@ -56,7 +61,7 @@ namespace Microsoft.Management.Deployment
         /// Narrows to ICreateCompositePackageCatalogOptions. The
         /// ICreateCompositePackageCatalogOptions2 reference is resolved separately and lazily.
         /// </summary>
-        internal CreateCompositePackageCatalogOptions(global::WinRT.IObjectReference objRef) => _inner = objRef.As(typeof(global::Microsoft.Management.Deployment.ICreateCompositePackageCatalogOptions).GUID);
+        internal CreateCompositePackageCatalogOptions(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.ICreateCompositePackageCatalogOptionsMethods.IID);
 
         /// <summary>
         /// Equality compares native pointers, with null mapped to IntPtr.Zero. Two option objects

@@ -15,6 +15,9 @@ namespace Microsoft.Management.Deployment{
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(WindowsPackageManagerContract), 393216u)]
     public sealed partial class Documentation : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Falls back to the native object reference when _inner is null, so identity comparisons
         /// and hashing still resolve to a native pointer.
@@ -31,7 +34,7 @@ namespace Microsoft.Management.Deployment{
         /// </summary>
         internal Documentation(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.Documentation.IID);
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IDocumentationMethods.IID);
         }
         /// <summary>
         /// Equality is by native pointer, not by wrapper instance, so two wrappers over the same

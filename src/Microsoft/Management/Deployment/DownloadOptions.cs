@@ -15,6 +15,10 @@ namespace Microsoft.Management.Deployment{
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(WindowsPackageManagerContract), 458752u)]
     public sealed partial class DownloadOptions : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private static global::WinRT.FactoryObjectReference<global::WinRT.Interop.IActivationFactoryVftbl> ___objRef_global__Microsoft_Management_Deployment_DownloadOptions;
         private IntPtr ThisPtr => _inner is not null ? _inner.ThisPtr : ((IWinRTObject)this).NativeObject.ThisPtr;
         private WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IDownloadOptions => _inner;
         /// <summary>
@@ -53,7 +57,7 @@ namespace Microsoft.Management.Deployment{
         
         internal DownloadOptions(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.DownloadOptions.IID);
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IDownloadOptionsMethods.IID);
         }
         /// <summary>
         /// Compares native pointers, so distinct wrappers over one native options object are equal

@@ -15,6 +15,9 @@ namespace Microsoft.Management.Deployment{
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(WindowsPackageManagerContract), 458752u)]
     public sealed partial class DownloadResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Uses _inner when set and otherwise the native object reference, so the pointer used for
         /// equality is always the native one.
@@ -31,7 +34,7 @@ namespace Microsoft.Management.Deployment{
         /// </summary>
         internal DownloadResult(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.DownloadResult.IID);
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IDownloadResultMethods.IID);
         }
         /// <summary>
         /// Equality compares native pointers, so two wrappers of one result object are equal and

@@ -17,6 +17,10 @@ namespace Microsoft.Management.Deployment{
     [global::Windows.Foundation.Metadata.ContractVersion(typeof(WindowsPackageManagerContract), 65536u)]
     public sealed partial class FindPackagesOptions : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private static global::WinRT.FactoryObjectReference<global::WinRT.Interop.IActivationFactoryVftbl> ___objRef_global__Microsoft_Management_Deployment_FindPackagesOptions;
         /// <summary>
         /// Resolves the native pointer through _inner, or the native object reference when _inner
         /// is null, for equality and hashing.
@@ -53,7 +57,7 @@ namespace Microsoft.Management.Deployment{
         
         internal FindPackagesOptions(WinRT.IObjectReference objRef)
         {
-            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.FindPackagesOptions.IID);
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IFindPackagesOptionsMethods.IID);
         }
         /// <summary>
         /// Wrappers over the same native object compare equal; equality never looks at managed

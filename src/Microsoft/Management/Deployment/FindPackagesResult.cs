@@ -10,6 +10,9 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersionAttribute(typeof(global::Microsoft.Management.Deployment.WindowsPackageManagerContract), 65536)]
     public sealed partial class FindPackagesResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// ThisPtr reads the native interface pointer that identity, equality and hashing are based
         /// on; _inner is the main interface reference set in the constructor.
@@ -34,7 +37,7 @@ namespace Microsoft.Management.Deployment
             // The constructor queries the given reference for the IFindPackagesResult interface
             // and keeps only that; if the object does not implement it, the As call fails here
             // rather than on first property access.
-            _inner = objRef.As(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IFindPackagesResultMethods.IID));
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IFindPackagesResultMethods.IID);
         }
         /// <summary>
         /// Compares the runtime classes for equality.

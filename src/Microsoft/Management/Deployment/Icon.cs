@@ -10,6 +10,9 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersionAttribute(typeof(global::Microsoft.Management.Deployment.WindowsPackageManagerContract), 393216)]
     public sealed partial class Icon : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// ThisPtr is the native interface pointer that equality and hashing rely on; two Icon
         /// wrappers are equal exactly when these pointers match.
@@ -33,7 +36,7 @@ namespace Microsoft.Management.Deployment
         {
             // Only the IIcon interface is kept from the incoming reference; a native object
             // lacking it makes construction fail immediately.
-            _inner = objRef.As(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IIconMethods.IID));
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IIconMethods.IID);
         }
         /// <summary>
         /// Compares the runtime classes for equality.

@@ -10,6 +10,15 @@ namespace Microsoft.Management.Deployment
     [global::Windows.Foundation.Metadata.ContractVersionAttribute(typeof(global::Microsoft.Management.Deployment.WindowsPackageManagerContract), 65536)]
     public sealed partial class InstallOptions : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallOptions2;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallOptions3;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallOptions4;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallOptions5;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallOptions6;
+        private static global::WinRT.FactoryObjectReference<global::WinRT.Interop.IActivationFactoryVftbl> ___objRef_global__Microsoft_Management_Deployment_InstallOptions;
         private global::System.IntPtr ThisPtr => _inner?.ThisPtr ?? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions => _inner;
         /// <summary>
@@ -20,7 +29,7 @@ namespace Microsoft.Management.Deployment
         {
             // CompareExchange stores the queried reference only if the field is still null; a
             // thread that loses the race drops its own reference and returns the stored one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions2, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptions2Methods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions2, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallOptions2Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallOptions2;
         }
         /// <summary>
@@ -30,25 +39,25 @@ namespace Microsoft.Management.Deployment
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions2 => ___objRef_global__Microsoft_Management_Deployment_IInstallOptions2 ?? Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions2();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions3()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions3, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptions3Methods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions3, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallOptions3Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallOptions3;
         }
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions3 => ___objRef_global__Microsoft_Management_Deployment_IInstallOptions3 ?? Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions3();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions4()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions4, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptions4Methods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions4, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallOptions4Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallOptions4;
         }
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions4 => ___objRef_global__Microsoft_Management_Deployment_IInstallOptions4 ?? Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions4();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions5()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions5, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptions5Methods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions5, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallOptions5Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallOptions5;
         }
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions5 => ___objRef_global__Microsoft_Management_Deployment_IInstallOptions5 ?? Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions5();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions6()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions6, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptions6Methods.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallOptions6, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallOptions6Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallOptions6;
         }
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IInstallOptions6 => ___objRef_global__Microsoft_Management_Deployment_IInstallOptions6 ?? Make___objRef_global__Microsoft_Management_Deployment_IInstallOptions6();
@@ -86,7 +95,7 @@ namespace Microsoft.Management.Deployment
         {
             // Only the base IInstallOptions interface is acquired eagerly; versions 2 to 6 are
             // queried lazily by their accessors.
-            _inner = objRef.As(new global::System.Guid(global::ABI.Microsoft.Management.Deployment.IInstallOptionsMethods.IID));
+            _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IInstallOptionsMethods.IID);
         }
         /// <summary>
         /// Compares the runtime classes for equality.

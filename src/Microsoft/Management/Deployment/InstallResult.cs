@@ -7,6 +7,10 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.InstallResult))]
     public sealed partial class InstallResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IInstallResult2;
         /// <summary>
         /// ThisPtr falls back to the native object only when _inner is null, so equality and
         /// hashing always compare the underlying COM pointer rather than the managed wrapper.
@@ -25,7 +29,7 @@ namespace Microsoft.Management.Deployment
         {
             // CompareExchange keeps whichever reference another thread stored first, so concurrent
             // first reads all end up sharing one cached reference.
-            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallResult2, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IInstallResult2)), null);
+            System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IInstallResult2, ((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IInstallResult2Methods.IID), null);
             return ___objRef_global__Microsoft_Management_Deployment_IInstallResult2;
         }
 
@@ -46,7 +50,7 @@ namespace Microsoft.Management.Deployment
         /// The constructor queries for IInstallResult up front, so an object that does not support
         /// it fails here rather than in a later getter.
         /// </summary>
-        internal InstallResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IInstallResult));
+        internal InstallResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IInstallResultMethods.IID);
         /// <summary>
         /// Two wrappers are equal when they point at the same native object, and two nulls compare
         /// equal because both become IntPtr.Zero.

@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.InstalledStatus))]
     public sealed partial class InstalledStatus : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Equality and hashing compare this native pointer, so two wrappers around the same object
         /// behave as one value.
@@ -25,7 +28,7 @@ namespace Microsoft.Management.Deployment
         /// The IInstalledStatus query happens at construction, so an unsupported object fails here
         /// instead of on the first property read.
         /// </summary>
-        internal InstalledStatus(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IInstalledStatus));
+        internal InstalledStatus(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IInstalledStatusMethods.IID);
         /// <summary>
         /// Null on both sides counts as equal, since each side becomes IntPtr.Zero before the
         /// comparison.

@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.MatchResult))]
     public sealed partial class MatchResult : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Comparisons and hashing use the native pointer, not the identity of the managed wrapper.
         /// </summary>
@@ -22,7 +25,7 @@ namespace Microsoft.Management.Deployment
         /// The constructor queries for IMatchResult immediately, so an incompatible object is
         /// rejected when it is wrapped.
         /// </summary>
-        internal MatchResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IMatchResult));
+        internal MatchResult(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IMatchResultMethods.IID);
         /// <summary>
         /// Wrappers for the same native match compare equal even when they are separate managed
         /// instances.

@@ -9,6 +9,10 @@ namespace Microsoft.Management.Deployment
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageInstallerInfo2;
         /// <summary>
         /// Falls back to the native object when _inner is null; equality and hashing rest on this
         /// pointer, so two wrappers over the same native object compare equal.
@@ -20,7 +24,7 @@ namespace Microsoft.Management.Deployment
             // Publishes the IPackageInstallerInfo2 reference only if none is stored yet; when two
             // threads race, the loser's reference is dropped and both return the one that won, so
             // every caller sees the same object.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageInstallerInfo2, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::Microsoft.Management.Deployment.IPackageInstallerInfo2.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageInstallerInfo2, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IPackageInstallerInfo2Methods.IID)), null);
             return ___objRef_global__Microsoft_Management_Deployment_IPackageInstallerInfo2;
         }
         /// <summary>
@@ -37,7 +41,7 @@ namespace Microsoft.Management.Deployment
         /// Narrows the given reference to IPackageInstallerInfo; As throws if the object does not
         /// implement it, so a built instance always holds a usable _inner.
         /// </summary>
-        internal PackageInstallerInfo(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::Microsoft.Management.Deployment.IPackageInstallerInfo.IID);
+        internal PackageInstallerInfo(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IPackageInstallerInfoMethods.IID);
         /// <summary>
         /// Identity is the native interface pointer, not the managed reference; two nulls compare
         /// equal because both sides fall back to zero.
@@ -116,6 +120,9 @@ namespace Microsoft.Management.Deployment
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Same pointer rule as in PackageInstallerInfo: equality and hashing compare native
         /// identity.
@@ -127,7 +134,7 @@ namespace Microsoft.Management.Deployment
         /// Throws if the object does not implement IPackageInstallerInstalledStatus, so _inner is
         /// set whenever construction succeeds.
         /// </summary>
-        internal PackageInstallerInstalledStatus(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::Microsoft.Management.Deployment.IPackageInstallerInstalledStatus.IID);
+        internal PackageInstallerInstalledStatus(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IPackageInstallerInstalledStatusMethods.IID);
         public static bool operator ==(global::Microsoft.Management.Deployment.PackageInstallerInstalledStatus x, global::Microsoft.Management.Deployment.PackageInstallerInstalledStatus y) => (x?.ThisPtr ?? default) == (y?.ThisPtr ?? default);
         public static bool operator !=(global::Microsoft.Management.Deployment.PackageInstallerInstalledStatus x, global::Microsoft.Management.Deployment.PackageInstallerInstalledStatus y) => !(x == y);
         public bool Equals(global::Microsoft.Management.Deployment.PackageInstallerInstalledStatus other) => this == other;
@@ -190,6 +197,13 @@ namespace Microsoft.Management.Deployment
         global::System.Runtime.InteropServices.ICustomQueryInterface,
         global::WinRT.IWinRTObject
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageManager2;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageManager3;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageManager4;
+        private static global::WinRT.FactoryObjectReference<global::WinRT.Interop.IActivationFactoryVftbl> ___objRef_global__Microsoft_Management_Deployment_PackageManager;
         private nint ThisPtr => _inner == null ? (((global::WinRT.IWinRTObject)this).NativeObject).ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IPackageManager => _inner;
         /// <summary>
@@ -201,7 +215,7 @@ namespace Microsoft.Management.Deployment
         {
             // Only the first stored reference is kept; a racing thread's result is dropped and
             // both return the stored one.
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager2, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::Microsoft.Management.Deployment.IPackageManager2.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager2, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IPackageManager2Methods.IID)), null);
             return ___objRef_global__Microsoft_Management_Deployment_IPackageManager2;
         }
         /// <summary>
@@ -210,7 +224,7 @@ namespace Microsoft.Management.Deployment
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IPackageManager2 => ___objRef_global__Microsoft_Management_Deployment_IPackageManager2 ?? Make___objRef_global__Microsoft_Management_Deployment_IPackageManager2();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IPackageManager3()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager3, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::Microsoft.Management.Deployment.IPackageManager3.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager3, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IPackageManager3Methods.IID)), null);
             return ___objRef_global__Microsoft_Management_Deployment_IPackageManager3;
         }
         /// <summary>
@@ -219,7 +233,7 @@ namespace Microsoft.Management.Deployment
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IPackageManager3 => ___objRef_global__Microsoft_Management_Deployment_IPackageManager3 ?? Make___objRef_global__Microsoft_Management_Deployment_IPackageManager3();
         private global::WinRT.IObjectReference Make___objRef_global__Microsoft_Management_Deployment_IPackageManager4()
         {
-            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager4, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::Microsoft.Management.Deployment.IPackageManager4.IID)), null);
+            global::System.Threading.Interlocked.CompareExchange(ref ___objRef_global__Microsoft_Management_Deployment_IPackageManager4, (((global::WinRT.IWinRTObject)this).NativeObject.As<global::WinRT.Interop.IUnknownVftbl>(global::ABI.Microsoft.Management.Deployment.IPackageManager4Methods.IID)), null);
             return ___objRef_global__Microsoft_Management_Deployment_IPackageManager4;
         }
         /// <summary>
@@ -258,7 +272,7 @@ namespace Microsoft.Management.Deployment
         /// Zero maps to null rather than to a wrapper around nothing.
         /// </summary>
         public static global::Microsoft.Management.Deployment.PackageManager FromAbi(global::System.IntPtr thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<PackageManager>.FromAbi(thisPtr);
-        internal PackageManager(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::Microsoft.Management.Deployment.IPackageManager.IID);
+        internal PackageManager(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IPackageManagerMethods.IID);
         /// <summary>
         /// Two wrappers of one native manager compare equal even when they are different managed
         /// objects.

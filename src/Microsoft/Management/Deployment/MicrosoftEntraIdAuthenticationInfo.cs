@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.MicrosoftEntraIdAuthenticationInfo))]
     public sealed partial class MicrosoftEntraIdAuthenticationInfo : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// The native pointer is the identity used by ==, Equals and GetHashCode.
         /// </summary>
@@ -26,7 +29,7 @@ namespace Microsoft.Management.Deployment
         /// The IMicrosoftEntraIdAuthenticationInfo interface is queried eagerly, so construction
         /// fails if the native object lacks it.
         /// </summary>
-        internal MicrosoftEntraIdAuthenticationInfo(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IMicrosoftEntraIdAuthenticationInfo));
+        internal MicrosoftEntraIdAuthenticationInfo(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IMicrosoftEntraIdAuthenticationInfoMethods.IID);
         /// <summary>
         /// Pointer comparison makes two wrappers of one native object equal, and treats two nulls
         /// as equal too.

@@ -7,6 +7,9 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.PackageAgreement))]
     public sealed partial class PackageAgreement : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
         /// <summary>
         /// Identity comes from the native pointer, so equality follows the underlying object and
         /// not the wrapper.
@@ -23,7 +26,7 @@ namespace Microsoft.Management.Deployment
         /// The IPackageAgreement query runs at construction, so an unsupported object fails before
         /// any property is read.
         /// </summary>
-        internal PackageAgreement(global::WinRT.IObjectReference objRef) => _inner = objRef.As(new System.Guid(global::ABI.Microsoft.Management.Deployment.InterfaceIIDs.IID_IPackageAgreement));
+        internal PackageAgreement(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.IPackageAgreementMethods.IID);
         /// <summary>
         /// Each side becomes IntPtr.Zero when null, so comparing null with null gives true.
         /// </summary>

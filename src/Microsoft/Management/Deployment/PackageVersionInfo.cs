@@ -13,6 +13,12 @@ namespace Microsoft.Management.Deployment
     [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Management.Deployment.IPackageVersionInfo))]
     public sealed partial class PackageVersionInfo : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject, global::System.Runtime.InteropServices.IDynamicInterfaceCastable
     {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageVersionInfo2;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageVersionInfo3;
+        private global::WinRT.IObjectReference ___objRef_global__Microsoft_Management_Deployment_IPackageVersionInfo4;
         private global::System.IntPtr ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
         private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_IPackageVersionInfo => _inner;
         /// <summary>

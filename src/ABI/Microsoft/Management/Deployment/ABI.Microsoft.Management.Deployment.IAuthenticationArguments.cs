@@ -6,6 +6,6 @@ namespace ABI.Microsoft.Management.Deployment
         /// Identifier of the native interface this class stands for. It is read-only and can only
         /// be assigned within this class.
         /// </summary>
-        internal static global::System.Guid IID { get; }
+        internal static global::System.Guid IID { get; } = new("09dc8e01-70f7-5689-80ae-c7cc5872b490");
     }
 }

@@ -6,6 +6,18 @@ namespace ABI.Microsoft.Management.Deployment
         /// Identifier of the native interface this class stands for. It is read-only and can only
         /// be assigned within this class.
         /// </summary>
-        internal static global::System.Guid IID { get; }
+        internal static global::System.Guid IID { get; } = new("c3b74998-fa88-5b7d-a332-35794cd73856");
+
+        internal static unsafe bool get_Force(global::WinRT.IObjectReference _obj)
+        {
+            byte __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, byte*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            return __retval != 0;
+        }
+
+        internal static unsafe void set_Force(global::WinRT.IObjectReference _obj, bool value)
+        {
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, byte, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, (byte)(value ? 1 : 0)));
+        }
     }
 }

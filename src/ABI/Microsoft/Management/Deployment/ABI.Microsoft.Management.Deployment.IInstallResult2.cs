@@ -6,6 +6,13 @@ namespace ABI.Microsoft.Management.Deployment
         /// Identifier of the native interface this class stands for. It is read-only and can only
         /// be assigned within this class.
         /// </summary>
-        internal static global::System.Guid IID { get; }
+        internal static global::System.Guid IID { get; } = new("c36a9486-08a6-5d28-8531-21f66c9dd423");
+
+        internal static unsafe uint get_InstallerErrorCode(global::WinRT.IObjectReference _obj)
+        {
+            uint __retval = default;
+            global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            return __retval;
+        }
     }
 }

@@ -12,13 +12,13 @@ namespace ABI.Microsoft.Management.Deployment
         /// A null object gives a null reference rather than an error. A non-null one is queried for
         /// the IDownloadResult interface. Release the result with DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.DownloadResult obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.DownloadResult>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.IDownloadResult()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.DownloadResult obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.DownloadResult>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IDownloadResultMethods.IID, true) : null;
 
         /// <summary>
         /// There is no null check here, unlike CreateMarshaler. The returned value owns a native
         /// reference until it is disposed or detached.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.DownloadResult obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.IDownloadResult()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.DownloadResult obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IDownloadResultMethods.IID, true);
 
         /// <summary>
         /// A null reference maps to a zero pointer, so callers can pass an absent object straight

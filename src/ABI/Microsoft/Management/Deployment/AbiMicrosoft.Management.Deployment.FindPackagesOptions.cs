@@ -12,13 +12,13 @@ namespace ABI.Microsoft.Management.Deployment
         /// Null input gives null instead of throwing. Any other object is queried for
         /// IFindPackagesOptions, and the result must go to DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.FindPackagesOptions obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.FindPackagesOptions>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.IFindPackagesOptions()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.FindPackagesOptions obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.FindPackagesOptions>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IFindPackagesOptionsMethods.IID, true) : null;
 
         /// <summary>
         /// Unlike CreateMarshaler this does no null check. The value keeps its native reference
         /// until it is disposed or detached.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.FindPackagesOptions obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.IFindPackagesOptions()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.FindPackagesOptions obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IFindPackagesOptionsMethods.IID, true);
 
         /// <summary>
         /// Returns zero for a null reference, so an absent options object reaches native code as a

@@ -12,13 +12,13 @@ namespace ABI.Microsoft.Management.Deployment
         /// Null gives null. Any other object is queried for IFindPackagesResult, and the reference
         /// returned must be released with DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.FindPackagesResult obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.FindPackagesResult>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.IFindPackagesResult()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.FindPackagesResult obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.FindPackagesResult>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IFindPackagesResultMethods.IID, true) : null;
 
         /// <summary>
         /// No null check here. The returned value holds a native reference until it is disposed or
         /// detached.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.FindPackagesResult obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.IFindPackagesResult()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.FindPackagesResult obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IFindPackagesResultMethods.IID, true);
 
         /// <summary>
         /// A null reference becomes a zero pointer instead of an exception.

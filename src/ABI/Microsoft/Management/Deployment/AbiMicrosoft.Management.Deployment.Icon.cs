@@ -11,13 +11,13 @@ namespace ABI.Microsoft.Management.Deployment
         /// Null gives null. Any other object is queried for IIcon, and the reference must later go
         /// to DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.Icon obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.Icon>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.IIcon()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.Icon obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.Icon>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IIconMethods.IID, true) : null;
 
         /// <summary>
         /// This skips the null check that CreateMarshaler has. The value owns a native reference
         /// until it is disposed or detached.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.Icon obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.IIcon()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.Icon obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IIconMethods.IID, true);
 
         /// <summary>
         /// A null reference yields a zero pointer.

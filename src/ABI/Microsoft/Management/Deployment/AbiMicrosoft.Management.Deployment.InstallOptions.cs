@@ -11,12 +11,12 @@ namespace ABI.Microsoft.Management.Deployment
         /// Null gives null instead of throwing. Any other object is queried for IInstallOptions,
         /// and the reference must be released with DisposeMarshaler.
         /// </summary>
-        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.InstallOptions obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstallOptions>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, new global::System.Guid(InterfaceIds.IInstallOptions()), true) : null;
+        public static global::WinRT.IObjectReference CreateMarshaler(global::Microsoft.Management.Deployment.InstallOptions obj) => obj is not null ? global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstallOptions>.CreateMarshaler<global::WinRT.Interop.IUnknownVftbl>(obj, IInstallOptionsMethods.IID, true) : null;
 
         /// <summary>
         /// No null check here. The native reference lives until the value is disposed or detached.
         /// </summary>
-        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.InstallOptions obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, new global::System.Guid(InterfaceIds.IInstallOptions()), true);
+        public static global::WinRT.ObjectReferenceValue CreateMarshaler2(global::Microsoft.Management.Deployment.InstallOptions obj) => global::WinRT.MarshalInspectable<object>.CreateMarshaler2(obj, IInstallOptionsMethods.IID, true);
 
         /// <summary>
         /// A null reference maps to zero, so absent options reach native code as a null pointer.

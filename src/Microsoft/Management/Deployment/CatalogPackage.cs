@@ -1,0 +1,49 @@
+namespace Microsoft.Management.Deployment
+{
+    /// <summary>
+    /// A package found in a catalog, with its available versions and the installed one, if any.
+    /// </summary>
+    [global::WinRT.WindowsRuntimeType("Microsoft.Management.Deployment")]
+    [global::WinRT.WindowsRuntimeHelperType(typeof(global::ABI.Microsoft.Management.Deployment.CatalogPackage))]
+    [global::WinRT.ProjectedRuntimeClass(typeof(global::Microsoft.Management.Deployment.ICatalogPackage))]
+    [global::WinRT.ObjectReferenceWrapper(nameof(_inner))]
+    [global::Windows.Foundation.Metadata.ContractVersion(typeof(global::Microsoft.Management.Deployment.WindowsPackageManagerContract), 65536u)]
+    public sealed partial class CatalogPackage : global::System.Runtime.InteropServices.ICustomQueryInterface, global::WinRT.IWinRTObject
+    {
+        private global::WinRT.IObjectReference _inner;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> _queryInterfaceCache;
+        private global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> _additionalTypeData;
+
+        private nint ThisPtr => _inner is null ? ((global::WinRT.IWinRTObject)this).NativeObject.ThisPtr : _inner.ThisPtr;
+        private global::WinRT.IObjectReference _objRef_global__Microsoft_Management_Deployment_ICatalogPackage => _inner;
+        public static global::Microsoft.Management.Deployment.CatalogPackage FromAbi(nint thisPtr) => thisPtr == default ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.CatalogPackage>.FromAbi(thisPtr);
+        internal CatalogPackage(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.IID);
+        public static bool operator ==(CatalogPackage x, CatalogPackage y) => (x?.ThisPtr ?? default) == (y?.ThisPtr ?? default);
+        public static bool operator !=(CatalogPackage x, CatalogPackage y) => !(x == y);
+        public bool Equals(CatalogPackage other) => this == other;
+        public override bool Equals(object obj) => obj is CatalogPackage that && this == that;
+        public override int GetHashCode() => ThisPtr.GetHashCode();
+
+        bool global::WinRT.IWinRTObject.HasUnwrappableNativeObject => true;
+        global::WinRT.IObjectReference global::WinRT.IWinRTObject.NativeObject => _inner;
+        global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, global::WinRT.IObjectReference> global::WinRT.IWinRTObject.QueryInterfaceCache => _queryInterfaceCache ?? global::System.Threading.Interlocked.CompareExchange(ref _queryInterfaceCache, new(), null) ?? _queryInterfaceCache;
+        global::System.Collections.Concurrent.ConcurrentDictionary<global::System.RuntimeTypeHandle, object> global::WinRT.IWinRTObject.AdditionalTypeData => _additionalTypeData ?? global::System.Threading.Interlocked.CompareExchange(ref _additionalTypeData, new(), null) ?? _additionalTypeData;
+
+        public string Id => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.get_Id(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage);
+        public string Name => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.get_Name(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage);
+        public global::Microsoft.Management.Deployment.PackageVersionInfo InstalledVersion => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.get_InstalledVersion(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage);
+        public global::System.Collections.Generic.IReadOnlyList<global::Microsoft.Management.Deployment.PackageVersionId> AvailableVersions => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.get_AvailableVersions(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage);
+        public global::Microsoft.Management.Deployment.PackageVersionInfo GetPackageVersionInfo(global::Microsoft.Management.Deployment.PackageVersionId versionKey) => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.GetPackageVersionInfo(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage, versionKey);
+        public global::Microsoft.Management.Deployment.CheckInstalledStatusResult CheckInstalledStatus() => global::ABI.Microsoft.Management.Deployment.ICatalogPackageMethods.CheckInstalledStatus(_objRef_global__Microsoft_Management_Deployment_ICatalogPackage);
+
+        global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
+        {
+            ppv = default;
+            if (iid == global::WinRT.InterfaceIIDs.IInspectable_IID)
+            {
+                return global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
+            }
+            return ((global::WinRT.IWinRTObject)this).NativeObject.TryAs(iid, out ppv) >= 0 ? global::System.Runtime.InteropServices.CustomQueryInterfaceResult.Handled : global::System.Runtime.InteropServices.CustomQueryInterfaceResult.NotHandled;
+        }
+    }
+}

@@ -194,8 +194,8 @@ namespace Microsoft.Management.Deployment.Service
     internal record struct PackageDownloadProgress(double DownloadProgress);
 
     /// <summary>
-    /// Settings given before the manager is used: the caller's and the state's names must not be
-    /// empty, and the user settings must be JSON.
+    /// Settings for the managers of this process: the caller's and the state's names must not be
+    /// empty, and the user settings must be JSON. A setting that is refused leaves the one before.
     /// </summary>
     [GeneratedComClass]
     internal sealed partial class PackageManagerSettings : Inspectable, IPackageManagerSettings
@@ -206,9 +206,9 @@ namespace Microsoft.Management.Deployment.Service
 
         public static JsonDocument UserSettings { get; private set; }
 
-        public byte SetCallerIdentifier(nint callerIdentifier) => Module.ToAbi(!string.IsNullOrWhiteSpace(CallerIdentifier = Module.FromAbi(callerIdentifier)));
+        public byte SetCallerIdentifier(nint callerIdentifier) => Module.ToAbi(Name(callerIdentifier) is { } name && (CallerIdentifier = name) != null);
 
-        public byte SetStateIdentifier(nint stateIdentifier) => Module.ToAbi(!string.IsNullOrWhiteSpace(StateIdentifier = Module.FromAbi(stateIdentifier)));
+        public byte SetStateIdentifier(nint stateIdentifier) => Module.ToAbi(Name(stateIdentifier) is { } name && (StateIdentifier = name) != null);
 
         public byte SetUserSettings(nint settingsContent)
         {
@@ -222,5 +222,7 @@ namespace Microsoft.Management.Deployment.Service
                 return 0;
             }
         }
+
+        private static string Name(nint hstring) => string.IsNullOrWhiteSpace(Module.FromAbi(hstring)) ? null : Module.FromAbi(hstring);
     }
 }

@@ -24,7 +24,7 @@ namespace Microsoft.Management.Deployment.Service
 
         static State()
         {
-            var options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true, Converters = { new JsonStringEnumConverter() } };
+            var options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip, Converters = { new JsonStringEnumConverter() } };
             var file = JsonSerializer.Deserialize<CatalogFile>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "catalog.json")), options);
             Catalogs = file.Catalogs;
             foreach (var catalog in Catalogs.Append(Local))

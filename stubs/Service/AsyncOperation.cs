@@ -67,21 +67,15 @@ namespace Microsoft.Management.Deployment.Service
         /// <summary>
         /// Starts the work: each step waits a little, then reports its progress; the last gives the result.
         /// </summary>
-        public static Job Run<T>(IEnumerable<T> steps, Func<object> finish, Action<Job> started = null) where T : unmanaged
+        public void Run<T>(IEnumerable<T> steps, Func<object> finish) where T : unmanaged => Task.Run(async () =>
         {
-            var job = new Job();
-            started?.Invoke(job);
-            Task.Run(async () =>
+            foreach (var step in steps)
             {
-                foreach (var step in steps)
-                {
-                    await Task.Delay(StepDelay);
-                    job.Report(step);
-                }
-                job.Complete(finish());
-            });
-            return job;
-        }
+                await Task.Delay(StepDelay);
+                Report(step);
+            }
+            Complete(finish());
+        });
 
         public static readonly TimeSpan StepDelay = TimeSpan.FromMilliseconds(50);
     }

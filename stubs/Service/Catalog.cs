@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
 using System.Text.Json;
 using System.Text.Json.Serialization;
+using System.Threading;
 
 namespace Microsoft.Management.Deployment.Service
 {
@@ -29,8 +30,6 @@ namespace Microsoft.Management.Deployment.Service
             Catalogs = file.Catalogs;
             foreach (var catalog in Catalogs.Append(Local))
             {
-                catalog.Info = new PackageCatalogInfo(catalog);
-                catalog.Reference = new PackageCatalogReference(catalog);
                 foreach (var package in catalog.Packages)
                 {
                     package.Catalog = catalog;
@@ -64,7 +63,7 @@ namespace Microsoft.Management.Deployment.Service
         {
             lock (Installed)
             {
-                return [.. Installed.Where(i => scope == PackageInstallScope.Any || i.Value.Installer.Scope == PackageInstallerScope.Unknown || (int)i.Value.Installer.Scope == (int)scope).Select(i => i.Key)];
+                return [.. Installed.Where(i => i.Value.Installer.Fits(scope)).Select(i => i.Key)];
             }
         }
 
@@ -107,11 +106,14 @@ namespace Microsoft.Management.Deployment.Service
 
         public List<CatalogPackage> Packages { get; set; } = [];
 
+        /// <summary>
+        /// Made once, on first use, so that every caller gets the same object.
+        /// </summary>
         [JsonIgnore]
-        public PackageCatalogInfo Info { get; set; }
+        public PackageCatalogInfo Info => field ?? Interlocked.CompareExchange(ref field, new(this), null) ?? field;
 
         [JsonIgnore]
-        public PackageCatalogReference Reference { get; set; }
+        public PackageCatalogReference Reference => field ?? Interlocked.CompareExchange(ref field, new(this), null) ?? field;
 
         /// <summary>
         /// The packages a search looks through.
@@ -410,7 +412,7 @@ namespace Microsoft.Management.Deployment.Service
         {
             var allowed = architectures?.ToList() is { Count: > 0 } list ? list : [MachineArchitecture, ProcessorArchitecture.Neutral];
             return Installers
-                .Where(i => allowed.Contains(i.Architecture) && (scope == PackageInstallScope.Any || i.Scope == PackageInstallerScope.Unknown || (int)i.Scope == (int)scope) && (type == PackageInstallerType.Unknown || i.InstallerType == type))
+                .Where(i => allowed.Contains(i.Architecture) && i.Fits(scope) && (type == PackageInstallerType.Unknown || i.InstallerType == type))
                 .OrderBy(i => allowed.IndexOf(i.Architecture))
                 .FirstOrDefault();
         }
@@ -438,6 +440,12 @@ namespace Microsoft.Management.Deployment.Service
         public string Locale { get; set; }
 
         public ElevationRequirement ElevationRequirement { get; set; }
+
+        /// <summary>
+        /// Whether the installer serves the scope asked for: Any takes every installer, and an
+        /// installer of unknown scope serves either.
+        /// </summary>
+        public bool Fits(PackageInstallScope scope) => scope == PackageInstallScope.Any || Scope == PackageInstallerScope.Unknown || (int)Scope == (int)scope;
 
         public int GetArchitecture() => (int)Architecture;
 

@@ -44,8 +44,7 @@ namespace Microsoft.Management.Deployment.Service
                 throw new ArgumentException("A composite catalog of remote packages needs a catalog.", nameof(options));
             }
             var catalog = new CompositeCatalog(catalogs, composite.CompositeSearchBehavior, composite.InstalledScope) { Id = string.Join(",", catalogs.Select(c => c.Id)), Name = string.Join(", ", catalogs.Select(c => c.Name)) };
-            catalog.Info = new PackageCatalogInfo(catalog);
-            return Module.ToAbi<IInspectable>(new PackageCatalogReference(catalog));
+            return Module.ToAbi<IInspectable>(catalog.Reference);
         }
 
         public nint InstallPackageAsync(nint package, nint options) => Install(Module.FromAbi<CatalogPackage>(package), Module.FromAbi<InstallOptions>(options), upgrade: false);
@@ -144,7 +143,12 @@ namespace Microsoft.Management.Deployment.Service
         /// </summary>
         private static nint Start<T>(string kind, CatalogPackage package, T[] steps, Func<object> finish) where T : unmanaged
         {
-            var job = Job.Run(steps, () =>
+            var job = new Job();
+            lock (Running)
+            {
+                Running[(kind, package)] = job;
+            }
+            job.Run(steps, () =>
             {
                 var result = finish();
                 lock (Running)
@@ -152,12 +156,6 @@ namespace Microsoft.Management.Deployment.Service
                     Running.Remove((kind, package));
                 }
                 return result;
-            }, started: job =>
-            {
-                lock (Running)
-                {
-                    Running[(kind, package)] = job;
-                }
             });
             return Module.ToAbi<IAsyncOperationWithProgress>(job.Follow());
         }
@@ -223,6 +221,6 @@ namespace Microsoft.Management.Deployment.Service
             }
         }
 
-        private static string Name(nint hstring) => string.IsNullOrWhiteSpace(Module.FromAbi(hstring)) ? null : Module.FromAbi(hstring);
+        private static string Name(nint hstring) => Module.FromAbi(hstring) is var name && !string.IsNullOrWhiteSpace(name) ? name : null;
     }
 }

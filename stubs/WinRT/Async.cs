@@ -117,6 +117,7 @@ namespace WinRT
             {
                 int status = 0;
                 ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)objRef.ThisPtr)[9](objRef.ThisPtr, &status));
+                GC.KeepAlive(objRef);
                 return (AsyncStatus)status;
             }
         }
@@ -125,6 +126,7 @@ namespace WinRT
         {
             nint result = 0;
             ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)objRef.ThisPtr)[8](objRef.ThisPtr, &result));
+            GC.KeepAlive(objRef);
             return MarshalInspectable<TResult>.Attach(result);
         }
 
@@ -137,6 +139,7 @@ namespace WinRT
                 try
                 {
                     ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, int>**)objRef.ThisPtr)[slot](objRef.ThisPtr, handler));
+                    GC.KeepAlive(objRef);
                 }
                 finally
                 {

@@ -255,6 +255,7 @@ namespace WinRT
         {
             nint item = 0;
             ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint, nint*, int>**)objRef.ThisPtr)[6](objRef.ThisPtr, (uint)index, &item));
+            GC.KeepAlive(objRef);
             try
             {
                 return Element<T>.FromAbi(item);
@@ -269,6 +270,7 @@ namespace WinRT
         {
             uint size = 0;
             ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint*, int>**)objRef.ThisPtr)[7](objRef.ThisPtr, &size));
+            GC.KeepAlive(objRef);
             return (int)size;
         }
 
@@ -278,6 +280,8 @@ namespace WinRT
             try
             {
                 ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint, nint, int>**)objRef.ThisPtr)[slot](objRef.ThisPtr, (uint)index, item));
+                GC.KeepAlive(objRef);
+                GC.KeepAlive(value);
             }
             finally
             {
@@ -293,7 +297,11 @@ namespace WinRT
 
         public void Insert(int index, T item) => Put(9, index, item);
 
-        public void RemoveAt(int index) => ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint, int>**)objRef.ThisPtr)[10](objRef.ThisPtr, (uint)index));
+        public void RemoveAt(int index)
+        {
+            ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint, int>**)objRef.ThisPtr)[10](objRef.ThisPtr, (uint)index));
+            GC.KeepAlive(objRef);
+        }
 
         public void Add(T item)
         {
@@ -301,6 +309,8 @@ namespace WinRT
             try
             {
                 ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, int>**)objRef.ThisPtr)[11](objRef.ThisPtr, abi));
+                GC.KeepAlive(objRef);
+                GC.KeepAlive(item);
             }
             finally
             {
@@ -308,7 +318,11 @@ namespace WinRT
             }
         }
 
-        public void Clear() => ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int>**)objRef.ThisPtr)[12](objRef.ThisPtr));
+        public void Clear()
+        {
+            ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int>**)objRef.ThisPtr)[12](objRef.ThisPtr));
+            GC.KeepAlive(objRef);
+        }
 
         public int IndexOf(T item)
         {

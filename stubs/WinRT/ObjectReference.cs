@@ -9,6 +9,8 @@ namespace WinRT
 {
     /// <summary>
     /// Owns one reference to a native interface pointer and releases it when disposed or collected.
+    /// A native call made through ThisPtr keeps its reference alive (GC.KeepAlive) until the call
+    /// returns, so that the collector cannot release the object in the middle of it.
     /// </summary>
     public class IObjectReference : IDisposable
     {
@@ -33,12 +35,18 @@ namespace WinRT
         public IObjectReference As(Guid iid)
         {
             ExceptionHelpers.ThrowExceptionForHR(Marshal.QueryInterface(ThisPtr, in iid, out nint ppv));
+            GC.KeepAlive(this);
             return new IObjectReference(ppv);
         }
 
         public IObjectReference As<T>(Guid iid) => As(iid);
 
-        public int TryAs(Guid iid, out nint ppv) => Marshal.QueryInterface(ThisPtr, in iid, out ppv);
+        public int TryAs(Guid iid, out nint ppv)
+        {
+            int hr = Marshal.QueryInterface(ThisPtr, in iid, out ppv);
+            GC.KeepAlive(this);
+            return hr;
+        }
 
         public void Dispose()
         {
@@ -220,6 +228,7 @@ namespace WinRT
         {
             nint instance = 0;
             ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)factory.ThisPtr)[6](factory.ThisPtr, &instance));
+            GC.KeepAlive(factory);
             return new IObjectReference(instance);
         }
     }

@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -26,6 +28,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageVersionInfo>.Attach(__retval);
         }
 
@@ -33,6 +36,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<global::Microsoft.Management.Deployment.PackageVersionId>.Attach(__retval);
         }
 
@@ -40,6 +44,8 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint*, int>**)_obj.ThisPtr)[10](_obj.ThisPtr, global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)versionKey)?.NativeObject), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            global::System.GC.KeepAlive(versionKey);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageVersionInfo>.Attach(__retval);
         }
 
@@ -47,6 +53,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[11](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.CheckInstalledStatusResult>.Attach(__retval);
         }
     }

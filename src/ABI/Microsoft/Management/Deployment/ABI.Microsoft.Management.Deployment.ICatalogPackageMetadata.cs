@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<global::Microsoft.Management.Deployment.PackageAgreement>.Attach(__retval);
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -26,6 +28,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -33,6 +36,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -40,6 +44,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[10](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -47,6 +52,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[11](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<global::Microsoft.Management.Deployment.Documentation>.Attach(__retval);
         }
 
@@ -54,6 +60,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[12](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<global::Microsoft.Management.Deployment.Icon>.Attach(__retval);
         }
 
@@ -61,6 +68,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[13](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -68,6 +76,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[14](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -75,6 +84,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[15](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -82,6 +92,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[16](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -89,6 +100,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[17](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -96,6 +108,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[18](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -103,6 +116,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[19](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -110,6 +124,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[20](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -117,6 +132,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[21](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -124,6 +140,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[22](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -131,6 +148,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[23](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -138,6 +156,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[24](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -145,6 +164,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[25](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -152,6 +172,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[26](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -159,6 +180,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[27](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<string>.Attach(__retval);
         }
     }

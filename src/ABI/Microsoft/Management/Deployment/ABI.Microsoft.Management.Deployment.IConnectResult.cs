@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageCatalog>.Attach(__retval);
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.ConnectResultStatus)__retval;
         }
     }

@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.Vector<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -19,12 +20,14 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.CompositeSearchBehavior)__retval;
         }
 
         internal static unsafe void set_CompositeSearchBehavior(global::WinRT.IObjectReference _obj, global::Microsoft.Management.Deployment.CompositeSearchBehavior value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, (int)value));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

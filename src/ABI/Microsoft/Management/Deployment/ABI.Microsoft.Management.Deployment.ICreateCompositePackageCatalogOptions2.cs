@@ -12,12 +12,14 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.PackageInstallScope)__retval;
         }
 
         internal static unsafe void set_InstalledScope(global::WinRT.IObjectReference _obj, global::Microsoft.Management.Deployment.PackageInstallScope value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, (int)value));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

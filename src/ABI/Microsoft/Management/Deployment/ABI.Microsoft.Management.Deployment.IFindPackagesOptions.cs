@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.Vector<global::Microsoft.Management.Deployment.PackageMatchFilter>.Attach(__retval);
         }
 
@@ -19,18 +20,21 @@ namespace ABI.Microsoft.Management.Deployment
         {
             uint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval;
         }
 
         internal static unsafe void set_ResultLimit(global::WinRT.IObjectReference _obj, uint value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, value));
+            global::System.GC.KeepAlive(_obj);
         }
 
         internal static unsafe global::System.Collections.Generic.IList<global::Microsoft.Management.Deployment.PackageMatchFilter> get_Selectors(global::WinRT.IObjectReference _obj)
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.Vector<global::Microsoft.Management.Deployment.PackageMatchFilter>.Attach(__retval);
         }
     }

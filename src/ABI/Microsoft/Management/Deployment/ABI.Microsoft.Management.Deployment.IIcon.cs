@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.IconFileType)__retval;
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.IconResolution)__retval;
         }
 
@@ -29,6 +31,7 @@ namespace ABI.Microsoft.Management.Deployment
             try
             {
                 global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint*, nint*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, &__length, &__data));
+                global::System.GC.KeepAlive(_obj);
                 return new global::System.ReadOnlySpan<byte>((void*)__data, (int)__length).ToArray();
             }
             finally
@@ -41,6 +44,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.IconTheme)__retval;
         }
 
@@ -48,6 +52,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[10](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
     }

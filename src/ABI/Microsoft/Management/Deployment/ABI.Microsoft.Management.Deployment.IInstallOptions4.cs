@@ -12,12 +12,14 @@ namespace ABI.Microsoft.Management.Deployment
         {
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, byte*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
 
         internal static unsafe void set_Force(global::WinRT.IObjectReference _obj, bool value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, byte, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, (byte)(value ? 1 : 0)));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.ExceptionHelpers.GetExceptionForHR(__retval);
         }
 
@@ -26,6 +28,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, byte*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
 
@@ -33,6 +36,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.InstallResultStatus)__retval;
         }
     }

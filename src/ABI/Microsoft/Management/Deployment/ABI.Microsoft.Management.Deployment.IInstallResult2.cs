@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             uint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, uint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval;
         }
     }

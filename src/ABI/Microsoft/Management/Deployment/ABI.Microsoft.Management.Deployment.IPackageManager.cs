@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.VectorView<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -19,6 +20,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, nint*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, (int)predefinedPackageCatalog, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -26,6 +28,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, nint*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, (int)localPackageCatalog, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -34,6 +37,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __catalogName = global::WinRT.MarshalString.CreateMarshaler(catalogName);
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint*, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, __catalogName.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -41,6 +45,8 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint*, int>**)_obj.ThisPtr)[10](_obj.ThisPtr, global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)options)?.NativeObject), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            global::System.GC.KeepAlive(options);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageCatalogReference>.Attach(__retval);
         }
 
@@ -48,6 +54,9 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint, nint*, int>**)_obj.ThisPtr)[11](_obj.ThisPtr, global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)package)?.NativeObject), global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)options)?.NativeObject), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            global::System.GC.KeepAlive(package);
+            global::System.GC.KeepAlive(options);
             return global::WinRT.AsyncOperationWithProgress<global::Microsoft.Management.Deployment.InstallResult, global::Microsoft.Management.Deployment.InstallProgress>.Attach(__retval);
         }
     }

@@ -12,6 +12,9 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)package)?.NativeObject), global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)catalogInfo)?.NativeObject), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            global::System.GC.KeepAlive(package);
+            global::System.GC.KeepAlive(catalogInfo);
             return global::WinRT.AsyncOperationWithProgress<global::Microsoft.Management.Deployment.InstallResult, global::Microsoft.Management.Deployment.InstallProgress>.Attach(__retval);
         }
     }

@@ -13,6 +13,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __callerIdentifier = global::WinRT.MarshalString.CreateMarshaler(callerIdentifier);
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, byte*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, __callerIdentifier.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
 
@@ -21,6 +22,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __stateIdentifier = global::WinRT.MarshalString.CreateMarshaler(stateIdentifier);
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, byte*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, __stateIdentifier.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
 
@@ -29,6 +31,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __settingsContent = global::WinRT.MarshalString.CreateMarshaler(settingsContent);
             byte __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, byte*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, __settingsContent.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return __retval != 0;
         }
     }

@@ -12,30 +12,35 @@ namespace ABI.Microsoft.Management.Deployment
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.PackageMatchField)__retval;
         }
 
         internal static unsafe void set_Field(global::WinRT.IObjectReference _obj, global::Microsoft.Management.Deployment.PackageMatchField value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, (int)value));
+            global::System.GC.KeepAlive(_obj);
         }
 
         internal static unsafe global::Microsoft.Management.Deployment.PackageFieldMatchOption get_Option(global::WinRT.IObjectReference _obj)
         {
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.PackageFieldMatchOption)__retval;
         }
 
         internal static unsafe void set_Option(global::WinRT.IObjectReference _obj, global::Microsoft.Management.Deployment.PackageFieldMatchOption value)
         {
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, int, int>**)_obj.ThisPtr)[9](_obj.ThisPtr, (int)value));
+            global::System.GC.KeepAlive(_obj);
         }
 
         internal static unsafe string get_Value(global::WinRT.IObjectReference _obj)
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[10](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalString.Attach(__retval);
         }
 
@@ -43,6 +48,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             using var __value = global::WinRT.MarshalString.CreateMarshaler(value);
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, int>**)_obj.ThisPtr)[11](_obj.ThisPtr, __value.Abi));
+            global::System.GC.KeepAlive(_obj);
         }
     }
 }

@@ -13,6 +13,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __versionString = global::WinRT.MarshalString.CreateMarshaler(versionString);
             int __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, int*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, __versionString.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return (global::Microsoft.Management.Deployment.CompareResult)__retval;
         }
     }

@@ -12,6 +12,7 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint*, int>**)_obj.ThisPtr)[6](_obj.ThisPtr, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.CatalogPackageMetadata>.Attach(__retval);
         }
 
@@ -20,6 +21,7 @@ namespace ABI.Microsoft.Management.Deployment
             using var __preferredLocale = global::WinRT.MarshalString.CreateMarshaler(preferredLocale);
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint*, int>**)_obj.ThisPtr)[7](_obj.ThisPtr, __preferredLocale.Abi, &__retval));
+            global::System.GC.KeepAlive(_obj);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.CatalogPackageMetadata>.Attach(__retval);
         }
 
@@ -27,6 +29,8 @@ namespace ABI.Microsoft.Management.Deployment
         {
             nint __retval = default;
             global::WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged<nint, nint, nint*, int>**)_obj.ThisPtr)[8](_obj.ThisPtr, global::WinRT.MarshalInterfaceHelper<object>.GetAbi(((global::WinRT.IWinRTObject)options)?.NativeObject), &__retval));
+            global::System.GC.KeepAlive(_obj);
+            global::System.GC.KeepAlive(options);
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageInstallerInfo>.Attach(__retval);
         }
     }

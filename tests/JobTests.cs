@@ -111,6 +111,38 @@ public class JobTests
         Assert.Equal(1, reports[^1].InstallationProgress);
         Assert.Equal("2.10.0", package.InstalledVersion.Version);
         Assert.Null(_manager.GetInstallProgress(package, Connect(_manager, "community").Info));
+
+        // Two installs of one package with one options object: each result keeps its own
+        // correlation data, and the install still running stays findable when the first ends.
+        var first = _manager.InstallPackageAsync(package, options);
+        options.CorrelationData = "install-43";
+        await Task.Delay(100);
+        var second = _manager.InstallPackageAsync(package, options);
+        Assert.Equal("install-42", (await first).CorrelationData);
+        Assert.NotNull(_manager.GetInstallProgress(package, Connect(_manager, "community").Info));
+        Assert.Equal("install-43", (await second).CorrelationData);
+
+        // An operation that had handlers is freed once it is done (collected from a thread whose
+        // stack holds none of this method's values).
+        var done = await InstalledWithProgress(package, options);
+        await Task.Run(() =>
+        {
+            for (int i = 0; i < 10 && done.IsAlive; i++)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+        });
+        Assert.False(done.IsAlive);
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    private async Task<WeakReference> InstalledWithProgress(CatalogPackage package, InstallOptions options)
+    {
+        var operation = _manager.InstallPackageAsync(package, options);
+        operation.Progress = (_, _) => { };
+        await operation;
+        return new WeakReference(operation);
     }
 
     [Fact]
@@ -145,6 +177,11 @@ public class JobTests
         Assert.Null(package.InstalledVersion);
         var installed = _manager.GetLocalPackageCatalog(LocalPackageCatalog.InstalledPackages).Connect().PackageCatalog;
         Assert.DoesNotContain("Fabrikam.Archiver", Find(installed).Matches.Select(m => m.CatalogPackage.Id));
+
+        // Of two uninstalls started together, only one finds the package to remove.
+        await _manager.InstallPackageAsync(package, Options());
+        var twice = new[] { _manager.UninstallPackageAsync(package, new UninstallOptions()), _manager.UninstallPackageAsync(package, new UninstallOptions()) };
+        Assert.Equal([UninstallResultStatus.Ok, UninstallResultStatus.UninstallError], (await Task.WhenAll(twice.Select(async o => (await o).Status))).Order());
     }
 
     [Fact]
@@ -164,6 +201,12 @@ public class JobTests
         Assert.NotEmpty(reports);
         Assert.Equal(["Fabrikam.Archiver_5.0_X64.exe"], Directory.GetFiles(directory).Select(Path.GetFileName));
         Assert.Null(package.InstalledVersion);
+
+        // A download directory that can't be written to gives a status, and the operation ends.
+        options.DownloadDirectory = Path.Combine(directory, "Fabrikam.Archiver_5.0_X64.exe");
+        var unwritable = await Task.Run(async () => await _manager.DownloadPackageAsync(package, options)).WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.Equal(DownloadResultStatus.InvalidOptions, unwritable.Status);
+        Assert.NotNull(unwritable.ExtendedErrorCode);
     }
 
     [Fact]

@@ -217,5 +217,15 @@ public class RuleTests
         Assert.True(followed == installed);
         Assert.NotEmpty(seen);
         Assert.Null(_manager.GetInstallProgress(package, community));
+
+        // A follower's Completed handler set while the work completes is called once.
+        var again = _manager.InstallPackageAsync(package, Options(ProcessorArchitecture.X64));
+        var follower = _manager.GetInstallProgress(package, community);
+        int calls = 0;
+        var called = new TaskCompletionSource();
+        again.Completed = (_, _) => follower.Completed = (_, _) => { calls++; called.TrySetResult(); };
+        await called.Task;
+        await Task.Delay(100);
+        Assert.Equal(1, calls);
     }
 }

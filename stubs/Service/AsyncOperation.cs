@@ -2,6 +2,7 @@
 // in the background, and the native operation objects through which callers follow it.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices.Marshalling;
 using System.Threading.Tasks;
 using WinRT.Interop;
@@ -17,7 +18,8 @@ namespace Microsoft.Management.Deployment.Service
         private readonly List<AsyncOperation> _operations = [];
 
         /// <summary>
-        /// Guards the followers and the completion, so that each Completed handler is called once.
+        /// Guards the followers, their handlers and the completion, so that each Completed handler
+        /// is called once.
         /// </summary>
         public readonly object Lock = new();
 
@@ -43,16 +45,23 @@ namespace Microsoft.Management.Deployment.Service
             }
         }
 
+        /// <summary>
+        /// Takes each follower's Completed handler with the completion and lets go of its handlers,
+        /// which refer back to the caller's operation: a handler set later is called by PutCompleted.
+        /// </summary>
         public void Complete(object result)
         {
+            (AsyncOperation Operation, IAsyncHandler Completed)[] followers;
             lock (Lock)
             {
                 Result = result;
                 IsDone = true;
+                followers = [.. _operations.Select(o => (o, o.Completed))];
+                _operations.ForEach(o => o.Progress = o.Completed = null);
             }
-            foreach (var operation in Operations())
+            foreach (var (operation, completed) in followers)
             {
-                operation.Invoke(operation.Completed, (nint)1);
+                operation.Invoke(completed, (nint)1);
             }
         }
 
@@ -87,26 +96,39 @@ namespace Microsoft.Management.Deployment.Service
     [GeneratedComClass]
     internal sealed partial class AsyncOperation(Job job) : Inspectable, IAsyncOperationWithProgress
     {
-        public IAsyncHandler Progress { get; private set; }
+        public IAsyncHandler Progress { get; set; }
 
-        public IAsyncHandler Completed { get; private set; }
-
-        public void PutProgress(nint handler) => Progress = Handler(handler);
+        public IAsyncHandler Completed { get; set; }
 
         /// <summary>
-        /// A Completed handler set after the work is done is called at once.
+        /// A Progress handler set after the work is done has nothing left to report, and is not kept.
         /// </summary>
-        public void PutCompleted(nint handler)
+        public void PutProgress(nint handler)
         {
             lock (job.Lock)
             {
-                Completed = Handler(handler);
                 if (!job.IsDone)
                 {
+                    Progress = Handler(handler);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A Completed handler set after the work is done is called at once, and is not kept.
+        /// </summary>
+        public void PutCompleted(nint handler)
+        {
+            var completed = Handler(handler);
+            lock (job.Lock)
+            {
+                if (!job.IsDone)
+                {
+                    Completed = completed;
                     return;
                 }
             }
-            Invoke(Completed, (nint)1);
+            Invoke(completed, (nint)1);
         }
 
         public nint GetResults() => job.IsDone ? Module.ToAbi<IInspectable>(job.Result) : throw new InvalidOperationException("The operation has not completed.");

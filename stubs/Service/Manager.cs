@@ -68,9 +68,8 @@ namespace Microsoft.Management.Deployment.Service
             {
                 lock (State.Installed)
                 {
-                    State.Installed.Remove(target);
+                    return State.Installed.Remove(target) ? new UninstallResult(UninstallResultStatus.Ok, 0, correlationData) : new UninstallResult(UninstallResultStatus.UninstallError, PackageVersion.E_NOT_FOUND, correlationData);
                 }
-                return new UninstallResult(UninstallResultStatus.Ok, 0, correlationData);
             });
         }
 
@@ -78,12 +77,14 @@ namespace Microsoft.Management.Deployment.Service
 
         /// <summary>
         /// Writes the chosen installer into the download directory (by default the temporary
-        /// directory's Downloads), named by the package, version and architecture.
+        /// directory's Downloads), named by the package, version and architecture. A directory that
+        /// can't be written to is an option the download can't use.
         /// </summary>
         public nint DownloadPackageAsync(nint package, nint options)
         {
             var target = Module.FromAbi<CatalogPackage>(package);
             var download = Module.FromAbi<DownloadOptions>(options) ?? new DownloadOptions();
+            string correlationData = download.CorrelationData;
             var version = download.PackageVersionId ?? target.Versions[0];
             var installer = version.Package == target ? version.SelectInstaller(download.Architecture == ProcessorArchitecture.Unknown ? null : [download.Architecture], download.Scope, download.InstallerType) : null;
             var status =
@@ -93,15 +94,22 @@ namespace Microsoft.Management.Deployment.Service
                 DownloadResultStatus.Ok;
             if (status != DownloadResultStatus.Ok)
             {
-                return Done(new DownloadResult(status, E_FAIL, download.CorrelationData));
+                return Done(new DownloadResult(status, E_FAIL, correlationData));
             }
             string directory = string.IsNullOrEmpty(download.DownloadDirectory) ? Path.Combine(Path.GetTempPath(), "Downloads") : download.DownloadDirectory;
             return Start("download", target, [new PackageDownloadProgress(0.5), new PackageDownloadProgress(1)], () =>
             {
-                Directory.CreateDirectory(directory);
-                File.WriteAllText(Path.Combine(directory, $"{target.Id}_{version.Version}_{installer.Architecture}.{installer.InstallerType.ToString().ToLowerInvariant()}"),
-                    JsonSerializer.Serialize(new { target.Id, version.Version, Architecture = installer.Architecture.ToString(), InstallerType = installer.InstallerType.ToString(), Scope = installer.Scope.ToString() }));
-                return new DownloadResult(DownloadResultStatus.Ok, 0, download.CorrelationData);
+                try
+                {
+                    Directory.CreateDirectory(directory);
+                    File.WriteAllText(Path.Combine(directory, $"{target.Id}_{version.Version}_{installer.Architecture}.{installer.InstallerType.ToString().ToLowerInvariant()}"),
+                        JsonSerializer.Serialize(new { target.Id, version.Version, Architecture = installer.Architecture.ToString(), InstallerType = installer.InstallerType.ToString(), Scope = installer.Scope.ToString() }));
+                }
+                catch (Exception e) when (e is IOException or UnauthorizedAccessException)
+                {
+                    return new DownloadResult(DownloadResultStatus.InvalidOptions, E_FAIL, correlationData);
+                }
+                return new DownloadResult(DownloadResultStatus.Ok, 0, correlationData);
             });
         }
 
@@ -114,6 +122,7 @@ namespace Microsoft.Management.Deployment.Service
         private nint Install(CatalogPackage package, InstallOptions options, bool upgrade)
         {
             options ??= new InstallOptions();
+            string correlationData = options.CorrelationData;
             var installed = State.InstallationOf(package);
             var version = options.PackageVersionId ?? package.Versions[0];
             var installer = version.Package == package ? version.ApplicableInstaller(options) : null;
@@ -125,7 +134,7 @@ namespace Microsoft.Management.Deployment.Service
                 InstallResultStatus.Ok;
             if (status != InstallResultStatus.Ok)
             {
-                return Done(new InstallResult(status, E_FAIL, options.CorrelationData));
+                return Done(new InstallResult(status, E_FAIL, correlationData));
             }
             string location = string.IsNullOrEmpty(options.PreferredInstallLocation) ? installed?.Location ?? Path.Combine(Path.GetTempPath(), "Programs", package.Id) : options.PreferredInstallLocation;
             return Start("install", package, [new InstallProgress(0.5, 0), new InstallProgress(1, 0), new InstallProgress(1, 0.5), new InstallProgress(1, 1)], () =>
@@ -134,12 +143,13 @@ namespace Microsoft.Management.Deployment.Service
                 {
                     State.Installed[package] = new Installation(version, installer, location);
                 }
-                return new InstallResult(InstallResultStatus.Ok, 0, options.CorrelationData);
+                return new InstallResult(InstallResultStatus.Ok, 0, correlationData);
             });
         }
 
         /// <summary>
-        /// Starts the work and keeps it findable, by kind and package, until it is done.
+        /// Starts the work and keeps it findable, by kind and package, until it is done; work started
+        /// later on the same package takes its place.
         /// </summary>
         private static nint Start<T>(string kind, CatalogPackage package, T[] steps, Func<object> finish) where T : unmanaged
         {
@@ -153,7 +163,10 @@ namespace Microsoft.Management.Deployment.Service
                 var result = finish();
                 lock (Running)
                 {
-                    Running.Remove((kind, package));
+                    if (Running.GetValueOrDefault((kind, package)) == job)
+                    {
+                        Running.Remove((kind, package));
+                    }
                 }
                 return result;
             });

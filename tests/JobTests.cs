@@ -136,7 +136,6 @@ public class JobTests
         Assert.False(done.IsAlive);
     }
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     private async Task<WeakReference> InstalledWithProgress(CatalogPackage package, InstallOptions options)
     {
         var operation = _manager.InstallPackageAsync(package, options);

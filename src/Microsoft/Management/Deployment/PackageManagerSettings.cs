@@ -27,12 +27,12 @@ namespace Microsoft.Management.Deployment
         {
             get
             {
-                var v0 = ___objRef_global__Microsoft_Management_Deployment_PackageManagerSettings;
+                var factory = ___objRef_global__Microsoft_Management_Deployment_PackageManagerSettings;
                 // The cached factory is reused only while it still belongs to the current COM
                 // context; otherwise a fresh factory is fetched and overwrites the cache.
-                if (v0 is not null && v0.IsObjectInContext())
+                if (factory is not null && factory.IsObjectInContext())
                 {
-                    return v0;
+                    return factory;
                 }
                 // Two threads racing here may each fetch a factory; the last assignment wins, and
                 // either factory can activate instances.

@@ -27,12 +27,12 @@ namespace Microsoft.Management.Deployment
         {
             get
             {
-                var v0 = ___objRef_global__Microsoft_Management_Deployment_PackageMatchFilter;
+                var factory = ___objRef_global__Microsoft_Management_Deployment_PackageMatchFilter;
                 // The cached factory is reused only while it is valid in the current COM context;
                 // from another context a new factory is fetched.
-                if (v0 is not null && v0.IsObjectInContext())
+                if (factory is not null && factory.IsObjectInContext())
                 {
-                    return v0;
+                    return factory;
                 }
                 // A race may fetch the factory twice; the last write wins, and both results can
                 // activate filters.

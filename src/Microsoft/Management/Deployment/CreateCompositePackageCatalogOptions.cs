@@ -34,7 +34,7 @@ namespace Microsoft.Management.Deployment
                 // The cached factory is reused only while it belongs to the current COM context.
                 // Otherwise a new factory is fetched and overwrites the cache, so a factory is not
                 // used across apartments.
-                if ((object)factory != null && factory.IsObjectInContext())
+                if (factory != null && factory.IsObjectInContext())
                 {
                     return factory;
                 }

@@ -23,7 +23,7 @@ namespace Microsoft.Management.Deployment
         {
             // A null native pointer maps to a null wrapper rather than throwing, so callers that
             // marshal an absent object get null back.
-            if (thisPtr == (global::System.IntPtr)0)
+            if (thisPtr == 0)
                 return null;
             // MarshalInspectable can return an existing managed wrapper for the same native object
             // instead of always creating a new one.
@@ -118,7 +118,7 @@ namespace Microsoft.Management.Deployment
 
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
         {
-            ppv = (nint)0;
+            ppv = 0;
             // IInspectable and any overridable interface are left unhandled so the runtime's
             // default COM handling answers them instead of this wrapper.
             if (IsOverridableInterface(iid) || global::WinRT.InterfaceIIDs.IInspectable_IID == iid)

@@ -23,7 +23,7 @@ namespace Microsoft.Management.Deployment
         {
             // A zero pointer gives a null Icon so callers must handle null when the native side
             // has no icon object.
-            if (thisPtr == (global::System.IntPtr)0)
+            if (thisPtr == 0)
                 return null;
             // MarshalInspectable may hand back an already existing wrapper for this native object
             // rather than a fresh one.
@@ -128,7 +128,7 @@ namespace Microsoft.Management.Deployment
 
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
         {
-            ppv = (nint)0;
+            ppv = 0;
             // IInspectable requests fall through to the default runtime handling; this wrapper
             // answers only other interfaces.
             if (IsOverridableInterface(iid) || global::WinRT.InterfaceIIDs.IInspectable_IID == iid)

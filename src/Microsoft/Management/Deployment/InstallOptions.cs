@@ -84,7 +84,7 @@ namespace Microsoft.Management.Deployment
         public static global::Microsoft.Management.Deployment.InstallOptions FromAbi(global::System.IntPtr thisPtr)
         {
             // A zero pointer maps to null instead of an exception.
-            if (thisPtr == (global::System.IntPtr)0)
+            if (thisPtr == 0)
                 return null;
             return global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstallOptions>.FromAbi(thisPtr);
         }
@@ -356,7 +356,7 @@ namespace Microsoft.Management.Deployment
 
         global::System.Runtime.InteropServices.CustomQueryInterfaceResult global::System.Runtime.InteropServices.ICustomQueryInterface.GetInterface(ref global::System.Guid iid, out nint ppv)
         {
-            ppv = (nint)0;
+            ppv = 0;
             // IInspectable is left to the default runtime handling; only other interface ids are
             // forwarded.
             if (IsOverridableInterface(iid) || global::WinRT.InterfaceIIDs.IInspectable_IID == iid)

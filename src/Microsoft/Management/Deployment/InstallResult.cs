@@ -44,7 +44,7 @@ namespace Microsoft.Management.Deployment
         /// A zero pointer maps to null instead of a wrapper around nothing, so callers must check
         /// for null results.
         /// </summary>
-        public static global::Microsoft.Management.Deployment.InstallResult FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstallResult>.FromAbi(thisPtr);
+        public static global::Microsoft.Management.Deployment.InstallResult FromAbi(nint thisPtr) => thisPtr == 0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstallResult>.FromAbi(thisPtr);
 
         /// <summary>
         /// The constructor queries for IInstallResult up front, so an object that does not support

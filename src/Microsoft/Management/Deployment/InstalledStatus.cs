@@ -22,7 +22,7 @@ namespace Microsoft.Management.Deployment
         /// <summary>
         /// A zero native pointer yields null rather than an empty wrapper.
         /// </summary>
-        public static global::Microsoft.Management.Deployment.InstalledStatus FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstalledStatus>.FromAbi(thisPtr);
+        public static global::Microsoft.Management.Deployment.InstalledStatus FromAbi(nint thisPtr) => thisPtr == 0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.InstalledStatus>.FromAbi(thisPtr);
 
         /// <summary>
         /// The IInstalledStatus query happens at construction, so an unsupported object fails here

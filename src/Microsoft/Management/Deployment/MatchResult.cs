@@ -19,7 +19,7 @@ namespace Microsoft.Management.Deployment
         /// A null native pointer gives a null result, so callers reading search matches must handle
         /// null.
         /// </summary>
-        public static global::Microsoft.Management.Deployment.MatchResult FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.MatchResult>.FromAbi(thisPtr);
+        public static global::Microsoft.Management.Deployment.MatchResult FromAbi(nint thisPtr) => thisPtr == 0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.MatchResult>.FromAbi(thisPtr);
 
         /// <summary>
         /// The constructor queries for IMatchResult immediately, so an incompatible object is

@@ -23,7 +23,7 @@ namespace Microsoft.Management.Deployment
         /// A zero pointer returns null, so a source that needs no such sign-in details can come
         /// back as null.
         /// </summary>
-        public static global::Microsoft.Management.Deployment.MicrosoftEntraIdAuthenticationInfo FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.MicrosoftEntraIdAuthenticationInfo>.FromAbi(thisPtr);
+        public static global::Microsoft.Management.Deployment.MicrosoftEntraIdAuthenticationInfo FromAbi(nint thisPtr) => thisPtr == 0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.MicrosoftEntraIdAuthenticationInfo>.FromAbi(thisPtr);
 
         /// <summary>
         /// The IMicrosoftEntraIdAuthenticationInfo interface is queried eagerly, so construction

@@ -20,7 +20,7 @@ namespace Microsoft.Management.Deployment
         /// A zero pointer gives null, so a package with no agreements yields no wrapper rather than
         /// an empty one.
         /// </summary>
-        public static global::Microsoft.Management.Deployment.PackageAgreement FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageAgreement>.FromAbi(thisPtr);
+        public static global::Microsoft.Management.Deployment.PackageAgreement FromAbi(nint thisPtr) => thisPtr == 0 ? null : global::WinRT.MarshalInspectable<global::Microsoft.Management.Deployment.PackageAgreement>.FromAbi(thisPtr);
 
         /// <summary>
         /// The IPackageAgreement query runs at construction, so an unsupported object fails before
